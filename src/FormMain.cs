@@ -235,7 +235,7 @@ namespace ImagePrintPro
                         // The name is the source name plus [row-column] as two digits, e.g.
                         // photo[00-01].jpg for row 0, second sheet. Each file is saved in the
                         // source image's own format.
-                        img.Save(folderBrowserDialog.SelectedPath + "\\" + ImgFile + string.Format("[{0:D2}-{1:D2}]", NRow, NPage) + ImgExt, pictureBoxSource.Image.RawFormat);
+                        img.Save(System.IO.Path.Combine(folderBrowserDialog.SelectedPath, ImgFile + string.Format("[{0:D2}-{1:D2}]", NRow, NPage) + ImgExt), pictureBoxSource.Image.RawFormat);
 
                         ++NPage;
                         x += pageRect.Width;
