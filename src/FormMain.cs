@@ -32,10 +32,10 @@ namespace ImagePrintPro
             {
                 // load image
 
-                pictureBoxSource.SizeMode = PictureBoxSizeMode.Zoom;
                 // The image must be assigned before InitPageRect, which reads its resolution. Any
                 // load failure ends in the catch, so the controls enabled below stay disabled.
                 pictureBoxSource.Image = Image.FromFile(fName);
+                pictureBoxSource.SizeMode = PictureBoxSizeMode.Zoom;
                 openFileDialog.FileName = fName;
                 Text = fName + " | " + originalText;
                 buttonSaveParts.Enabled = true;
