@@ -137,7 +137,7 @@ namespace ImagePrintPro.Tests
         {
             Registry.CurrentUser.DeleteSubKeyTree(RegistryPath, false);
             int dialogs = 0;
-            using (Answer(d => { dialogs++; ((CheckBox)Find<CheckBox>(d, "Do not show again")).Checked = true; Find<Button>(d, "OK").PerformClick(); }))
+            using (Answer(d => { dialogs++; Find<CheckBox>(d, "Do not show again").Checked = true; Find<Button>(d, "OK").PerformClick(); }))
                 Open(false);
             Assert.Equal(1, dialogs);
             Assert.NotEqual("", Registry.CurrentUser.OpenSubKey(RegistryPath).GetValue("1.0", ""));
