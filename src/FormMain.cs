@@ -34,7 +34,10 @@ namespace ImagePrintPro
 
                 // The image must be assigned before InitPageRect, which reads its resolution. Any
                 // load failure ends in the catch, so the controls enabled below stay disabled.
+                Image previous = pictureBoxSource.Image;
                 pictureBoxSource.Image = Image.FromFile(fName);
+                if (previous != null)
+                    previous.Dispose();
                 pictureBoxSource.SizeMode = PictureBoxSizeMode.Zoom;
                 openFileDialog.FileName = fName;
                 Text = fName + " | " + originalText;
@@ -93,7 +96,7 @@ namespace ImagePrintPro
             else
                 pageRect = new Rectangle(0, 0,
                     Convert.ToInt32(PrintWidth  * ps.PrinterResolution.X / Scale),
-                    Convert.ToInt32(PrintHeight * ps.PrinterResolution.X   / Scale)
+                    Convert.ToInt32(PrintHeight * ps.PrinterResolution.Y   / Scale)
                     );
         }
         private void FormMain_Load(object sender, EventArgs e)
