@@ -7,7 +7,6 @@ using Greatis.PrintSuite.Providers;
 using Greatis.PrintSuite.Designer;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
-using System.Drawing.Printing;
 using Microsoft.Win32;
 
 namespace ImagePrintPro
