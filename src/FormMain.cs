@@ -232,7 +232,7 @@ namespace ImagePrintPro
                         finally
                         {
                             if (g != null)
-                                ((IDisposable)g).Dispose();
+                                g.Dispose();
                         }
                         // The name is the source name plus [row-column] as two digits, e.g.
                         // photo[00-01].jpg for row 0, second sheet. Each file is saved in the
@@ -249,7 +249,7 @@ namespace ImagePrintPro
             finally
             {
                 if (img != null)
-                    ((IDisposable)img).Dispose();
+                    img.Dispose();
             }
         }
 
@@ -272,12 +272,12 @@ namespace ImagePrintPro
                 // the image starts 125 px down.
                 if ((float)pictureBoxSource.Image.Width / pictureBoxSource.Width > (float)pictureBoxSource.Image.Height / pictureBoxSource.Height)
                 {
-                    zoom = (float)pictureBoxSource.Width / (float)pictureBoxSource.Image.Width;
+                    zoom = (float)pictureBoxSource.Width / pictureBoxSource.Image.Width;
                     offset = new PointF(0, (pictureBoxSource.Height - pictureBoxSource.Image.Height * zoom) / 2);
                 }
                 else
                 {
-                    zoom = (float)pictureBoxSource.Height / (float)pictureBoxSource.Image.Height;
+                    zoom = (float)pictureBoxSource.Height / pictureBoxSource.Image.Height;
                     offset = new PointF((pictureBoxSource.Width - pictureBoxSource.Image.Width * zoom) / 2, 0);
                 }
 
@@ -285,11 +285,11 @@ namespace ImagePrintPro
 
                 // Lines are drawn only between sheets. Starting at one pageRect and stopping
                 // before the image edge skips both outer borders.
-                for (dx = (float)pageRect.Width; dx < pictureBoxSource.Image.Width; dx += (float)pageRect.Width)
+                for (dx = pageRect.Width; dx < pictureBoxSource.Image.Width; dx += pageRect.Width)
                     e.Graphics.DrawLine(Pens.Red, new PointF(dx * zoom + offset.X, offset.Y), new PointF(dx * zoom + offset.X, pictureBoxSource.Image.Height * zoom + offset.Y - 1)); //избавляемся от наклона линии вправо
 
                 float dy;
-                for (dy = (float)pageRect.Height; dy < pictureBoxSource.Image.Height; dy += (float)pageRect.Height)
+                for (dy = pageRect.Height; dy < pictureBoxSource.Image.Height; dy += pageRect.Height)
                     e.Graphics.DrawLine(Pens.Red, new PointF(offset.X, dy * zoom + offset.Y), new PointF(pictureBoxSource.Image.Width * zoom + offset.X - 1, dy * zoom + offset.Y));
             }
         }
@@ -315,7 +315,7 @@ namespace ImagePrintPro
             // the scale that fills exactly that many sheets. With width 1000, scale 100 and a 768
             // px sheet: 1000 / 768 = 1 with a remainder, so 2 sheets, and the scale becomes 100 *
             // 768 * 2 / 1000 = 153.6.
-            decimal PagesCount = (decimal)(PercentCurrent * pictureBoxSource.Image.Width / 100 / pageRect.Width);
+            decimal PagesCount = PercentCurrent * pictureBoxSource.Image.Width / 100 / pageRect.Width;
             if (PercentCurrent * pictureBoxSource.Image.Width / 100 % pageRect.Width > 0)
                 ++PagesCount;
 
@@ -326,7 +326,7 @@ namespace ImagePrintPro
         {
             int PercentCurrent = (int)numericUpDownScale.Value;
             // Same rounding as the width case, applied to height.
-            decimal PagesCount = (decimal)(PercentCurrent * pictureBoxSource.Image.Height / 100 / pageRect.Height);
+            decimal PagesCount = PercentCurrent * pictureBoxSource.Image.Height / 100 / pageRect.Height;
             if (PercentCurrent * pictureBoxSource.Image.Height / 100 % pageRect.Height > 0)
                 ++PagesCount;
 
